@@ -43,6 +43,7 @@ namespace Autodesk.Inventor.InvRibbonUIResources
                     // The value is read once per process in the static constructor, so a DPI
                     // change during the session is not picked up.
                     _CurrentDPI = NativeMethods.GetDeviceCaps(desktop, (int)DeviceCap.LOGPIXELSY);
+                    graphics.ReleaseHdc(desktop);
                 }
             }
         }
