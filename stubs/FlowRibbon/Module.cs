@@ -1,6 +1,6 @@
 // Stand-in for the ribbon library's module: it holds only the two hooks that
-// ResourceModules.OverrideFlowResources sets. The ribbon library reads them when it looks up
-// its flow menus and strings.
+// ResourceModules.OverrideFlowResources sets. In the real library they serve its flow menu and
+// string lookups; here only their callers read them.
 using System;
 using System.Windows.Controls;
 
