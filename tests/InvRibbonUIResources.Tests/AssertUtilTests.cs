@@ -8,7 +8,7 @@ namespace InvRibbonUIResources.Tests
     public class AssertUtilTests
     {
         [Fact]
-        public void AssertTracesOnlyWithTheDialogOffAndWriteLineAlwaysTraces()
+        public void AssertTracesOnlyAFailedConditionWithTheDialogOffAndWriteLineAlwaysTraces()
         {
             var written = new StringWriter();
             var listener = new TextWriterTraceListener(written);
@@ -16,9 +16,11 @@ namespace InvRibbonUIResources.Tests
             try
             {
                 AssertUtil.UsingAssertDialog = false;
+                AssertUtil.Assert(true, FailureType.Error, "holding assert");
                 AssertUtil.Assert(false, FailureType.Error, "traced assert");
+                // A failed condition with the dialog on needs the WPF string set, so only a holding one runs here.
                 AssertUtil.UsingAssertDialog = true;
-                AssertUtil.Assert(false, FailureType.Error, "dialog assert");
+                AssertUtil.Assert(true, FailureType.Warning, "holding dialog assert");
                 AssertUtil.WriteLine("traced line");
                 listener.Flush();
 

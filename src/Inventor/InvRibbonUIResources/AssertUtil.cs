@@ -58,10 +58,11 @@ namespace Autodesk.Inventor.InvRibbonUIResources
         [Conditional("DEBUG")]
         public static void Assert(bool condition, FailureType type, string message)
         {
+            if (condition)
+                return;
             if (UsingAssertDialog)
             {
-                if (type != FailureType.Warning)
-                    return;
+                Trace.Fail(type != FailureType.Warning ? DebugError : DebugWarning, message);
             }
             else
             {
