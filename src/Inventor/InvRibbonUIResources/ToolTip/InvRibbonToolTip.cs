@@ -68,6 +68,7 @@ namespace Autodesk.Inventor.InvRibbonUIResources.ToolTip
                 // copy the contents of the old document into the new one
                 // save the contents of the source document in memory
                 sourceRange.Save(mem, DataFormats.XamlPackage);
+                mem.Position = 0;
 
                 // retrieve the contents from memory and place them into the destination document
                 destinationRange.Load(mem, DataFormats.XamlPackage);
