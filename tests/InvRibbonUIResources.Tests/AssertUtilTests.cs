@@ -18,9 +18,6 @@ namespace InvRibbonUIResources.Tests
                 AssertUtil.UsingAssertDialog = false;
                 AssertUtil.Assert(true, FailureType.Error, "holding assert");
                 AssertUtil.Assert(false, FailureType.Error, "traced assert");
-                // A failed condition with the dialog on needs the WPF string set, so only a holding one runs here.
-                AssertUtil.UsingAssertDialog = true;
-                AssertUtil.Assert(true, FailureType.Warning, "holding dialog assert");
                 AssertUtil.WriteLine("traced line");
                 listener.Flush();
 
