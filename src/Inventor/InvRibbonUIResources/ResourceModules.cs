@@ -59,7 +59,7 @@ namespace Autodesk.Inventor.InvRibbonUIResources
                 // null stored, so every later access tries the load again.
                 if (mMenuResources == null)
                 {
-                    mMenuResources = LoadResourceDirectionary("/InvRibbonUIResources;component/Resources/MenuRes.xaml");
+                    mMenuResources = LoadResourceDictionary("/InvRibbonUIResources;component/Resources/MenuRes.xaml");
                 }
                 return mMenuResources; 
             }
@@ -81,7 +81,7 @@ namespace Autodesk.Inventor.InvRibbonUIResources
                 // FlowStringResource, goes through this one cached dictionary.
                 if (mStringResources == null)
                 {
-                    mStringResources = LoadResourceDirectionary("/InvRibbonUIResources;component/Resources/StringRes.xaml");
+                    mStringResources = LoadResourceDictionary("/InvRibbonUIResources;component/Resources/StringRes.xaml");
                 }
                 return mStringResources; 
             }
@@ -101,7 +101,7 @@ namespace Autodesk.Inventor.InvRibbonUIResources
             {
                 if (mTaskDialogResources == null)
                 {
-                    mTaskDialogResources = LoadResourceDirectionary("/InvRibbonUIResources;component/Resources/FWxTaskDialogs.xaml");
+                    mTaskDialogResources = LoadResourceDictionary("/InvRibbonUIResources;component/Resources/FWxTaskDialogs.xaml");
                 }
                 return mTaskDialogResources;
             }
@@ -121,7 +121,7 @@ namespace Autodesk.Inventor.InvRibbonUIResources
             {
                 if (mContextualMiniToolbarResources == null)
                 {
-                    mContextualMiniToolbarResources = LoadResourceDirectionary("/InvRibbonUIResources;component/Resources/ContextualMiniToolbar.xaml");
+                    mContextualMiniToolbarResources = LoadResourceDictionary("/InvRibbonUIResources;component/Resources/ContextualMiniToolbar.xaml");
                 }
                 return mContextualMiniToolbarResources;
             }
@@ -131,7 +131,7 @@ namespace Autodesk.Inventor.InvRibbonUIResources
         /// Loads the resource.
         /// </summary>
         /// <param name="uri">The URI.</param>
-        private static ResourceDictionary LoadResourceDirectionary(string uri)
+        private static ResourceDictionary LoadResourceDictionary(string uri)
         {
             // Returns null rather than throwing for any failure: a bad URI, a missing component,
             // or XAML whose root is not a ResourceDictionary.
@@ -177,7 +177,7 @@ namespace Autodesk.Inventor.InvRibbonUIResources
         {
             if (mFlowMenuResource == null)
             {
-                mFlowMenuResource = LoadResourceDirectionary("/InvRibbonUIResources;component/Resources/FlowMenuResource.xaml");
+                mFlowMenuResource = LoadResourceDictionary("/InvRibbonUIResources;component/Resources/FlowMenuResource.xaml");
             }
             // The ResourceDictionary indexer returns null for an unknown key instead of throwing.
             return mFlowMenuResource[key] as Menu;
